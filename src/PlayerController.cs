@@ -28,6 +28,14 @@ public class PlayerController : MonoBehaviour
             Zposition += 3f;
             this.transform.position = new Vector3(3.0f, 0.5f, Zposition);
         }
+        if (Input.GetKeyDown(KeyCode.Q))
+        {
+            Turn(0);
+        }
+        if (Input.GetKeyDown(KeyCode.E))
+        {
+            Turn(1);
+        }
     }
 
     /// <summary>

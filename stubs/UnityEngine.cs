@@ -60,7 +60,7 @@ namespace UnityEngine
         }
     }
 
-    public enum KeyCode { A, D }
+    public enum KeyCode { A, D, E, Q }
 
     public static class Input
     {

@@ -46,6 +46,13 @@ public class GameTests
     }
 
     [Fact]
+    public void TurnFacesWithinThirtyDegrees()
+    {
+        PlayerController player = Engine.Add(new PlayerController());
+        AssertPresses("QQEEE", () => player.transform.localEulerAngles.y, -30, -30, 0, 30, 30);
+    }
+
+    [Fact]
     public void EnemyGlancesThenFacesFront()
     {
         EnemyController enemy = Engine.Add(new EnemyController { RotationAngle = 45, LookLR_sec = 0.5f });
