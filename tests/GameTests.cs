@@ -86,7 +86,7 @@ public class GameTests
         }
     }
 
-    // Over many cycles, so that both sides are taken: each glance turns the side its lookAt says.
+    // Over many cycles, so that both sides are likely taken: each glance turns the side its lookAt says.
     static void AssertGlances(Transform facing, Func<int> lookAt, float angle, float glance, float front)
     {
         for (int cycle = 0; cycle < 20; cycle++)
