@@ -59,8 +59,7 @@ public static class Program
             return;
         }
         Engine.Add(new GameManager());
-        player = Engine.Add(new PlayerController());
-        player.transform.position = new Vector3(3.0f, 0.5f, PlayerController.Zposition);
+        player = Engine.Add(new PlayerController { transform = { position = new Vector3(3.0f, 0.5f, 0.0f) } });
         enemy = Engine.Add(new EnemyController());
         target = Engine.Add(new TargetController());
         npc = Engine.Add(new NPCController());

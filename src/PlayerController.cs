@@ -6,13 +6,16 @@ public class PlayerController : MonoBehaviour
 
     /// <summary>
     /// Lane offset, stepped by 3. Starting from 0, the bounds allow -6, -3, 0, 3 and 6, since the
-    /// check runs before the step. Static, so it survives scene reloads.
+    /// check runs before the step.
     /// </summary>
     public static float Zposition;
     public GameObject hello;
 
     void Start()
     {
+        // Each round starts from the lane and facing the scene gives, not the last round's.
+        Zposition = transform.position.z;
+        player_direction = 0;
     }
 
     void Update()

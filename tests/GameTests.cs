@@ -11,8 +11,6 @@ public class GameTests
     public GameTests()
     {
         Engine.Clear();
-        PlayerController.Zposition = 0;
-        PlayerController.player_direction = 0;
         EnemyController.Enemy_lookAt = 0;
         TargetController.Target_lookAt = 0;
     }
@@ -43,6 +41,9 @@ public class GameTests
         PlayerController player = Engine.Add(new PlayerController());
         AssertPresses("DDDAAAAA", () => player.transform.position.z, 3, 6, 6, 3, 0, -3, -6, -6);
         Assert.Equal(new Vector3(3, 0.5f, -6), player.transform.position);
+        Engine.Clear();
+        player = Engine.Add(new PlayerController());
+        AssertPresses("A", () => player.transform.position.z, -3);
     }
 
     [Fact]
@@ -50,6 +51,9 @@ public class GameTests
     {
         PlayerController player = Engine.Add(new PlayerController());
         AssertPresses("QQEEE", () => player.transform.localEulerAngles.y, -30, -30, 0, 30, 30);
+        Engine.Clear();
+        player = Engine.Add(new PlayerController());
+        AssertPresses("E", () => player.transform.localEulerAngles.y, 30);
     }
 
     [Fact]
