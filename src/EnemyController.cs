@@ -29,7 +29,7 @@ public class EnemyController : MonoBehaviour
     {
     }
 
-    IEnumerator ChangeFacing(float sec1, float sec2)
+    IEnumerator ChangeFacing(float frontSec, float sideSec)
     {
         while (true)
         {
@@ -38,7 +38,7 @@ public class EnemyController : MonoBehaviour
             if (Enemy_lookAt == 1)
             {
                 transform.Rotate(0, -RotationAngle, 0);
-                yield return new WaitForSeconds(sec2);
+                yield return new WaitForSeconds(sideSec);
                 // Rotating back by the same angle restores the front facing, so turns never
                 // accumulate.
                 transform.Rotate(0, RotationAngle, 0);
@@ -46,11 +46,11 @@ public class EnemyController : MonoBehaviour
             if (Enemy_lookAt == 0)
             {
                 transform.Rotate(0, RotationAngle, 0);
-                yield return new WaitForSeconds(sec2);
+                yield return new WaitForSeconds(sideSec);
                 transform.Rotate(0, -RotationAngle, 0);
             }
             Enemy_lookAt = 2;
-            yield return new WaitForSeconds(sec1);
+            yield return new WaitForSeconds(frontSec);
         }
     }
 }

@@ -26,7 +26,7 @@ public class TargetController : MonoBehaviour
     {
     }
 
-    IEnumerator ChangeFacing(float sec1, float sec2)
+    IEnumerator ChangeFacing(float frontSec, float sideSec)
     {
         while (true)
         {
@@ -35,18 +35,18 @@ public class TargetController : MonoBehaviour
             if (Target_lookAt == 1)
             {
                 transform.Rotate(0, -30, 0);
-                yield return new WaitForSeconds(sec2);
+                yield return new WaitForSeconds(sideSec);
                 // Undoing the same 30 degrees restores the front facing.
                 transform.Rotate(0, 30, 0);
             }
             if (Target_lookAt == 0)
             {
                 transform.Rotate(0, 30, 0);
-                yield return new WaitForSeconds(sec2);
+                yield return new WaitForSeconds(sideSec);
                 transform.Rotate(0, -30, 0);
             }
             Target_lookAt = 2;
-            yield return new WaitForSeconds(sec1);
+            yield return new WaitForSeconds(frontSec);
         }
     }
 }
